@@ -20,7 +20,7 @@ namespace CompressHelper
                 DataSetSurrogate.DataSetSurrogate myds = new DataSetSurrogate.DataSetSurrogate(ds);
                 BinaryFormatter bf = new BinaryFormatter();
 
-                bf.Serialize((Stream)CompressedData, myds);
+                bf.Serialize(CompressedData, myds);
 
                 CompressedData.CloseEntry();
                 CompressedData.Close();
