@@ -2,7 +2,6 @@ using System.Data;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using ICSharpCode.SharpZipLib.Zip;
-using CompressHelper;
 using DataSetSurrogate;
 
 namespace CompressHelper
