@@ -13,22 +13,22 @@ namespace CompressHelper
         {
             using (MemoryStream outputStream = new MemoryStream())
             {                
-                ZipOutputStream CompressedData = new ZipOutputStream(outputStream);
-                CompressedData.PutNextEntry(new ZipEntry(ds.DataSetName));
+                ZipOutputStream zipStream = new ZipOutputStream(outputStream);
+                zipStream.PutNextEntry(new ZipEntry(ds.DataSetName));
 
-                DataSetSurrogate.DataSetSurrogate myds = new DataSetSurrogate.DataSetSurrogate(ds);
+                DataSetSurrogate.DataSetSurrogate surrogate = new DataSetSurrogate.DataSetSurrogate(ds);
                 BinaryFormatter bf = new BinaryFormatter();
 
-                bf.Serialize(CompressedData, myds);
+                bf.Serialize(zipStream, surrogate);
 
-                CompressedData.CloseEntry();
-                CompressedData.Close();
+                zipStream.CloseEntry();
+                zipStream.Close();
 
-                byte[] bSignedData = outputStream.ToArray();
+                byte[] compressedData = outputStream.ToArray();
 
                 outputStream.Close();
 
-                return bSignedData;
+                return compressedData;
             }
         }
 
@@ -36,19 +36,19 @@ namespace CompressHelper
         {
             using (MemoryStream inputStream = new MemoryStream(e))
             {
-                // Open the zip (bzippedStream)
-                ZipInputStream bzippedStream = new ZipInputStream(inputStream);
+                // Open the zip (zipStream)
+                ZipInputStream zipStream = new ZipInputStream(inputStream);
 
                 // Read the first (only) entry.
-                bzippedStream.GetNextEntry();
+                zipStream.GetNextEntry();
 
                 // Now get a binary formatter for the unzipped stream
                 BinaryFormatter bf = new BinaryFormatter();
 
                 //Deserialise the datasetsurrogate, and returned a clone of the original dataset
-                DataSetSurrogate.DataSetSurrogate myds = (DataSetSurrogate.DataSetSurrogate)bf.Deserialize(bzippedStream);
+                DataSetSurrogate.DataSetSurrogate surrogate = (DataSetSurrogate.DataSetSurrogate)bf.Deserialize(zipStream);
 
-                return myds.ConvertToDataSet();
+                return surrogate.ConvertToDataSet();
             }
         }
     }
